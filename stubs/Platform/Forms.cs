@@ -20,76 +20,41 @@ namespace Xamarin.Forms
 
         private class PlatformServices : IPlatformServices
         {
-            public bool IsInvokeRequired
-            {
-                get { return false; }
-            }
+            public bool IsInvokeRequired => false;
 
-            public string RuntimePlatform
-            {
-                get { return "Stand-in"; }
-            }
+            public string RuntimePlatform => "Stand-in";
 
-            public OSAppTheme RequestedTheme
-            {
-                get { return OSAppTheme.Unspecified; }
-            }
+            public OSAppTheme RequestedTheme => OSAppTheme.Unspecified;
 
             /// <summary>
             /// There is no UI thread here, so the action runs at once.
             /// </summary>
-            public void BeginInvokeOnMainThread(Action action)
-            {
-                action();
-            }
+            public void BeginInvokeOnMainThread(Action action) => action();
+
+            public Assembly[] GetAssemblies() => AppDomain.CurrentDomain.GetAssemblies();
 
             public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes)
             {
                 switch (size)
                 {
-                    case NamedSize.Micro:
-                        return 10;
-                    case NamedSize.Small:
-                    case NamedSize.Caption:
-                        return 12;
-                    case NamedSize.Medium:
-                        return 17;
-                    case NamedSize.Large:
-                        return 22;
-                    case NamedSize.Title:
-                        return 24;
-                    case NamedSize.Body:
-                    case NamedSize.Subtitle:
-                        return 16;
-                    default:
-                        return 14;
+                    case NamedSize.Micro: return 10;
+                    case NamedSize.Small: return 12;
+                    case NamedSize.Medium: return 17;
+                    case NamedSize.Large: return 22;
+                    default: return 14;
                 }
             }
 
-            public Assembly[] GetAssemblies()
-            {
-                return AppDomain.CurrentDomain.GetAssemblies();
-            }
-
-            public Ticker CreateTicker() { throw new NotSupportedException(); }
-
-            public string GetHash(string input) { throw new NotSupportedException(); }
-
-            public string GetMD5Hash(string input) { throw new NotSupportedException(); }
-
-            public Color GetNamedColor(string name) { throw new NotSupportedException(); }
-
-            public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) { throw new NotSupportedException(); }
-
-            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) { throw new NotSupportedException(); }
-
-            public IIsolatedStorageFile GetUserStoreForApplication() { throw new NotSupportedException(); }
-
-            public void OpenUriAction(Uri uri) { throw new NotSupportedException(); }
-
-            public void QuitApplication() { throw new NotSupportedException(); }
-
-            public void StartTimer(TimeSpan interval, Func<bool> callback) { throw new NotSupportedException(); }
+            public Ticker CreateTicker() => throw new NotSupportedException();
+            public string GetHash(string input) => throw new NotSupportedException();
+            public string GetMD5Hash(string input) => throw new NotSupportedException();
+            public Color GetNamedColor(string name) => throw new NotSupportedException();
+            public SizeRequest GetNativeSize(VisualElement view, double width, double height) => throw new NotSupportedException();
+            public Task<Stream> GetStreamAsync(Uri uri, CancellationToken token) => throw new NotSupportedException();
+            public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+            public void OpenUriAction(Uri uri) => throw new NotSupportedException();
+            public void QuitApplication() => throw new NotSupportedException();
+            public void StartTimer(TimeSpan interval, Func<bool> callback) => throw new NotSupportedException();
         }
     }
 }
