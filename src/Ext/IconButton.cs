@@ -48,12 +48,11 @@ namespace XFComponents.Ext
         }
 
         /// <summary>
-        /// CanExecute is checked with null, not with TappedCommandParameters, so a command whose
-        /// CanExecute depends on its parameter sees null here.
+        /// CanExecute and Execute both get TappedCommandParameters.
         /// </summary>
         void TapImage_Tapped(object sender, EventArgs e)
         {
-            if (TappedCommand != null) { if (TappedCommand.CanExecute(null)) { TappedCommand.Execute(TappedCommandParameters); } }
+            if (TappedCommand != null) { if (TappedCommand.CanExecute(TappedCommandParameters)) { TappedCommand.Execute(TappedCommandParameters); } }
         }
 
     }

@@ -35,7 +35,7 @@ namespace XFComponents.Ext
         void ListView_ItemTapped(object sender, ItemTappedEventArgs e)
         {
             ((ListView)sender).SelectedItem = null;
-            if (ItemTappedCommand != null && ItemTappedCommand.CanExecute(null))
+            if (ItemTappedCommand != null && ItemTappedCommand.CanExecute(e.Item))
                 ItemTappedCommand.Execute(e.Item);
         }
     }

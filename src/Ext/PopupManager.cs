@@ -32,15 +32,19 @@ namespace XFComponents.Ext
             }
         }
 
+        /// <summary>
+        /// The colour of the loading popup's message; black unless set.
+        /// </summary>
         public Color FontColor
         {
             get;
             set;
-        }
+        } = Color.Black;
 
         public async Task LoadingPopup(string msg)
         {
             LoadingModal page = new LoadingModal(msg);
+            page.FindByName<Label>("lblMsg").TextColor = this.FontColor;
             await OpenPopup(page);
         }
 

@@ -9,8 +9,8 @@ namespace XFComponents.Modals
 	public partial class LoadingModal : PopupPage
 	{
 		/// <summary>
-		/// Sets the message after InitializeComponent, which creates lblMsg; the text is always
-		/// black.
+		/// Sets the message after InitializeComponent, which creates lblMsg; the text is black
+		/// unless PopupManager's FontColor says otherwise.
 		/// </summary>
 		public LoadingModal (string msg)
 		{
