@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Input;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -160,8 +159,7 @@ namespace XFComponents.Ext
             if (source == null)
                 return null;
 
-            return ImageSource.FromResource(
-               source, (Assembly)null);
+            return ImageSource.FromResource(source);
         }
         #endregion
     }
